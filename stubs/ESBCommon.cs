@@ -23,7 +23,7 @@ namespace Aspen.ixreRio.ESBCommon
         public event Action<AspenMessage> MessageSent;
 
         /// <summary>
-        /// Sends the message: here, hands it to MessageSent.
+        /// Hands the message to MessageSent.
         /// </summary>
         public void sendMessage(AspenMessage message)
         {

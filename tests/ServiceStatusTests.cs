@@ -10,13 +10,7 @@ public class ServiceStatusTests
 {
     private static IServiceStatus newStatus()
     {
-        return new ServiceStatus
-        {
-            ServiceType = "Echo",
-            ServiceEndpointType = "Queue",
-            HealthCode = HealthCode.Healthy,
-            Heartbeat = new Heartbeat { Interval = 30 }
-        };
+        return new ServiceStatus { ServiceType = "Echo", ServiceEndpointType = "Queue", HealthCode = HealthCode.Healthy, Heartbeat = new Heartbeat { Interval = 30 } };
     }
 
     [Fact]
